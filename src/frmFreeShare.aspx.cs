@@ -28,6 +28,8 @@ public partial class frmFreeShare : System.Web.UI.Page {
         DataSet myds = new DataSet();
         SqlDataAdapter myadp = new SqlDataAdapter(sqlcom);
         myadp.Fill(myds);
+        GridView1.DataSource = myds;
+        GridView1.DataBind();
 
         sqlcon.Close();
     }

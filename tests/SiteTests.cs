@@ -23,6 +23,12 @@ class Browser {
 }
 
 public class SiteTests {
+    static Browser LoggedIn() {
+        var b = new Browser();
+        b.Get("frmLogin.aspx");
+        b.Login("A1", "secret1");
+        return b;
+    }
     [Fact]
     public void LoginChecksThePassword() {
         var b = new Browser();
@@ -58,9 +64,7 @@ public class SiteTests {
 
     [Fact]
     public void LogoutAsksForLoginAgain() {
-        var b = new Browser();
-        b.Get("frmLogin.aspx");
-        b.Login("A1", "secret1");
+        var b = LoggedIn();
         Assert.Contains("logged out", b.Get("frmLogout.aspx"));
         Assert.Contains("txtAccountCode", b.Get("frmMyAccount.aspx"));
     }
@@ -70,5 +74,34 @@ public class SiteTests {
         var b = new Browser();
         Assert.Contains("frmMyAccount.aspx", b.Get(""));
         Assert.Contains("Contact Us", b.Get("frmContact.aspx"));
+    }
+
+    [Fact]
+    public void LedgerShowsTheAccountsEntriesBetweenTheDates() {
+        var b = LoggedIn();
+        b.Get("frmLedger.aspx");
+        b.Post("Button1", "txtDateFrom", "03/01/2026", "txtDateTo", "03/31/2026");
+        Assert.Contains("Share Broker Ltd", b.Page);
+        Assert.Contains("March bill", b.Page);
+        Assert.DoesNotContain("April bill", b.Page);
+        Assert.DoesNotContain("Bob bill", b.Page);
+    }
+
+    [Fact]
+    public void ConfirmationShowsThatDaysTrades() {
+        var b = LoggedIn();
+        b.Get("frmConfirmation.aspx");
+        b.Post("Button1", "txtDate", "03/10/2026");
+        Assert.Contains("NABIL", b.Page);
+        Assert.DoesNotContain("HIDCL", b.Page);
+    }
+
+    [Fact]
+    public void FreeShareAsksForLoginThenShowsTheAccountsScrips() {
+        var b = new Browser();
+        Assert.Contains("txtAccountCode", b.Get("frmFreeShare.aspx"));
+        b.Login("A1", "secret1");
+        Assert.Contains("NTC", b.Page);
+        Assert.DoesNotContain("NICA", b.Page);
     }
 }
