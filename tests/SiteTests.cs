@@ -29,6 +29,7 @@ public class SiteTests {
         b.Login("A1", "secret1");
         return b;
     }
+
     [Fact]
     public void LoginChecksThePassword() {
         var b = new Browser();
