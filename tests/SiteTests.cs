@@ -46,6 +46,8 @@ public class SiteTests {
         Assert.Contains(">A1<", b.Page);
         Assert.Contains(">Ann Client<", b.Page);
         Assert.Contains(">1301000000000001<", b.Page);
+        string state = Regex.Match(b.Page, "id=\"__VIEWSTATE\" value=\"([^\"]*)\"").Groups[1].Value;
+        Assert.DoesNotContain("secret1", System.Text.Encoding.UTF8.GetString(Convert.FromBase64String(state)));
     }
 
     [Fact]
