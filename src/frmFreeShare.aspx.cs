@@ -27,11 +27,13 @@ public partial class frmFreeShare : System.Web.UI.Page {
 
         DataSet myds = new DataSet();
         SqlDataAdapter myadp = new SqlDataAdapter(sqlcom);
-        myadp.Fill(myds);
-        GridView1.DataSource = myds;
-        GridView1.DataBind();
-
-        sqlcon.Close();
+        try {
+            myadp.Fill(myds);
+            GridView1.DataSource = myds;
+            GridView1.DataBind();
+        } finally {
+            sqlcon.Close();
+        }
     }
 
     protected void CrystalReportViewer1_Init(object sender, EventArgs e) {

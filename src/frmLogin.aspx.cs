@@ -28,19 +28,22 @@ public partial class frmLogin : System.Web.UI.Page {
         sqlcom.Parameters.AddWithValue("@ac", txtAccountCode.Text);
         sqlcom.Parameters.AddWithValue("@ps", txtPassword.Text);
 
-        SqlDataReader sqlRDR = sqlcom.ExecuteReader();
-        while (sqlRDR.Read())
-        {
-            Session["acode"] = sqlRDR["AccountCode"].ToString();
-            Session["name"] = sqlRDR["Name"].ToString();
-            Session["boid"] = sqlRDR["BOID"].ToString();
-            Session["add1"] = sqlRDR["Address"].ToString();
+        try {
+            SqlDataReader sqlRDR = sqlcom.ExecuteReader();
+            while (sqlRDR.Read())
+            {
+                Session["acode"] = sqlRDR["AccountCode"].ToString();
+                Session["name"] = sqlRDR["Name"].ToString();
+                Session["boid"] = sqlRDR["BOID"].ToString();
+                Session["add1"] = sqlRDR["Address"].ToString();
 
-            Session["cmp"] = sqlRDR["cmp"].ToString();
-            Session["cmpadd1"] = sqlRDR["cadd1"].ToString();
-            Session["cmpadd2"] = sqlRDR["cadd2"].ToString();
+                Session["cmp"] = sqlRDR["cmp"].ToString();
+                Session["cmpadd1"] = sqlRDR["cadd1"].ToString();
+                Session["cmpadd2"] = sqlRDR["cadd2"].ToString();
+            }
+        } finally {
+            sqlcon.Close();
         }
-        sqlcon.Close();
 
         if (Session["BOID"].ToString()=="") {
             lblMessage.ForeColor = System.Drawing.Color.Red;

@@ -20,15 +20,18 @@ public partial class frmMyAccount : System.Web.UI.Page {
         sqlcom.CommandText = "select Client.AccountCode, Client.Name, Client.BOID, Users.Password from Client, Users where Client.AccountCode= Users.AccountCode and Users.AccountCode = @ac";
         sqlcom.Parameters.AddWithValue("@ac", Session["acode"].ToString());
 
-        SqlDataReader sqlRDR = sqlcom.ExecuteReader();
-        while (sqlRDR.Read())
-        {
-            lblAccountCode.Text = sqlRDR["AccountCode"].ToString();
-            lblName.Text = sqlRDR["Name"].ToString();
-            lblBOID.Text = sqlRDR["BOID"].ToString();
-            lblPassword.Text = sqlRDR["Password"].ToString();
+        try {
+            SqlDataReader sqlRDR = sqlcom.ExecuteReader();
+            while (sqlRDR.Read())
+            {
+                lblAccountCode.Text = sqlRDR["AccountCode"].ToString();
+                lblName.Text = sqlRDR["Name"].ToString();
+                lblBOID.Text = sqlRDR["BOID"].ToString();
+                lblPassword.Text = sqlRDR["Password"].ToString();
+            }
+        } finally {
+            sqlcon.Close();
         }
-        sqlcon.Close();
     }
 
     protected void Page_Load(object sender, EventArgs e) {

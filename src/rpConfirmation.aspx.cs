@@ -13,14 +13,16 @@ public partial class rpConfirmation : System.Web.UI.Page {
         sqlcom.CommandType = CommandType.StoredProcedure;
         sqlcom.CommandText = "ConfirmationRp";
         sqlcom.Parameters.AddWithValue("@acode", Session["acode"].ToString());
-        sqlcom.Parameters.AddWithValue("@date", Convert.ToDateTime(Request.QueryString["date"]));
+        try {
+            sqlcom.Parameters.AddWithValue("@date", Convert.ToDateTime(Request.QueryString["date"]));
 
-        DataSet myds = new DataSet();
-        SqlDataAdapter myadp = new SqlDataAdapter(sqlcom);
-        myadp.Fill(myds);
-        GridView1.DataSource = myds;
-        GridView1.DataBind();
-
-        sqlcon.Close();
+            DataSet myds = new DataSet();
+            SqlDataAdapter myadp = new SqlDataAdapter(sqlcom);
+            myadp.Fill(myds);
+            GridView1.DataSource = myds;
+            GridView1.DataBind();
+        } finally {
+            sqlcon.Close();
+        }
     }
 }

@@ -13,15 +13,17 @@ public partial class rpLedger : System.Web.UI.Page {
         sqlcom.CommandType = CommandType.StoredProcedure;
         sqlcom.CommandText = "LedgerRp";
         sqlcom.Parameters.AddWithValue("@acode", Session["acode"].ToString());
-        sqlcom.Parameters.AddWithValue("@date1", Convert.ToDateTime(Request.QueryString["date1"]));
-        sqlcom.Parameters.AddWithValue("@date2", Convert.ToDateTime(Request.QueryString["date2"]));
+        try {
+            sqlcom.Parameters.AddWithValue("@date1", Convert.ToDateTime(Request.QueryString["date1"]));
+            sqlcom.Parameters.AddWithValue("@date2", Convert.ToDateTime(Request.QueryString["date2"]));
 
-        DataSet myds = new DataSet();
-        SqlDataAdapter myadp = new SqlDataAdapter(sqlcom);
-        myadp.Fill(myds);
-        GridView1.DataSource = myds;
-        GridView1.DataBind();
-
-        sqlcon.Close();
+            DataSet myds = new DataSet();
+            SqlDataAdapter myadp = new SqlDataAdapter(sqlcom);
+            myadp.Fill(myds);
+            GridView1.DataSource = myds;
+            GridView1.DataBind();
+        } finally {
+            sqlcon.Close();
+        }
     }
 }
