@@ -46,7 +46,7 @@ public partial class frmLogin : System.Web.UI.Page {
         }
 
         if (Session["BOID"].ToString()=="") {
-            lblMessage.ForeColor = System.Drawing.Color.Red;
+            lblMessage.ForeColor = Color.Red;
             lblMessage.Text = "Invalid Account Code / Password";
         } else if (Convert.ToString(Session["dp"])=="") {
             Server.Transfer("successlogin.aspx");
