@@ -84,9 +84,9 @@ public partial class frmMyAccount : System.Web.UI.Page {
                 sqlcom.ExecuteNonQuery();
                 lblMessage.ForeColor = Color.Green;
                 lblMessage.Text = "Password Updated";
-            } catch (Exception msg) {
+            } catch (Exception ex) {
                 lblMessage.ForeColor = Color.Red;
-                lblMessage.Text = msg.Message;
+                lblMessage.Text = ex.Message;
             }
             sqlcon.Close();
         } else {
