@@ -11,7 +11,7 @@ using System.Web.UI.WebControls.WebParts;
 
 public partial class frmFreeShare : System.Web.UI.Page {
     protected void Page_Load(object sender, EventArgs e) {
-        if (Session["BOID"].ToString() == "") {
+        if (Session["boid"].ToString() == "") {
             Session["dp"] = "frmFreeShare.aspx";
             Server.Transfer("frmLogin.aspx");
         }

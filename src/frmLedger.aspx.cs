@@ -8,7 +8,7 @@ using System.Web.UI.WebControls.WebParts;
 
 public partial class frmLedger : System.Web.UI.Page {
     protected void Page_Load(object sender, EventArgs e) {
-        if (Session["BOID"].ToString() == "") {
+        if (Session["boid"].ToString() == "") {
             Session["dp"] = "frmLedger.aspx";
             Server.Transfer("frmLogin.aspx");
         }

@@ -45,7 +45,7 @@ public partial class frmLogin : System.Web.UI.Page {
             sqlcon.Close();
         }
 
-        if (Session["BOID"].ToString()=="") {
+        if (Session["boid"].ToString()=="") {
             lblMessage.ForeColor = Color.Red;
             lblMessage.Text = "Invalid Account Code / Password";
         } else if (Convert.ToString(Session["dp"])=="") {

@@ -35,7 +35,7 @@ public partial class frmMyAccount : System.Web.UI.Page {
     }
 
     protected void Page_Load(object sender, EventArgs e) {
-        if (Session["BOID"].ToString() == "") {
+        if (Session["boid"].ToString() == "") {
             Session["dp"] = "frmMyAccount.aspx";
             Server.Transfer("frmLogin.aspx");
         }
